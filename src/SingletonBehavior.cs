@@ -1,0 +1,53 @@
+using UnityEngine;
+
+namespace Fidelity.Singleton
+{
+    /// <summary>
+    /// One instance per Scene
+    /// </summary>
+    public class SingletonBehavior<T> : MonoBehaviour where T : SingletonBehavior<T>
+    {
+        private static T instance;
+        public static T Instance
+        {
+            get {
+                //auto new
+                if (instance == null)
+                {
+                    // Created on first access with no check that the application is quitting.
+                    GameObject g = new GameObject(typeof(T).Name);
+                    instance = g.AddComponent<T>();
+                }
+                return instance;
+            }
+        }
+
+        public virtual void Awake()
+        {
+            // Unity's overloaded == treats a destroyed component as null, so a stale reference is
+            // replaced here.
+            if (instance != null && instance != (T)this)
+            {
+                // Removes only this component, not its GameObject.
+                DestroyImmediate(this);
+                return;
+            }
+            instance = (T)this;
+        }
+
+        public virtual void OnDestroy()
+        {
+            // Only the tracked instance clears the field, so a removed duplicate leaves the
+            // original in place.
+            if (instance == (T)this)
+            {
+                instance = null;
+            }
+        }
+
+        public static T GetInstance()
+        {
+            return instance;
+        }
+    }
+}
