@@ -8,13 +8,14 @@ namespace Fidelity.Singleton
     public class SingletonBehavior<T> : MonoBehaviour where T : SingletonBehavior<T>
     {
         private static T instance;
+        private static bool quitting;
         public static T Instance
         {
             get {
                 //auto new
-                if (instance == null)
+                if (instance == null && !quitting)
                 {
-                    // Created on first access with no check that the application is quitting.
+                    // Created on first access, but not while the application is quitting.
                     GameObject g = new GameObject(typeof(T).Name);
                     instance = g.AddComponent<T>();
                 }
@@ -43,6 +44,11 @@ namespace Fidelity.Singleton
             {
                 instance = null;
             }
+        }
+
+        public virtual void OnApplicationQuit()
+        {
+            quitting = true;
         }
 
         public static T GetInstance()

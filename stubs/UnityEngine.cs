@@ -2,6 +2,7 @@
 using System;
 using System.Reflection;
 
+#pragma warning disable CS0660, CS0661
 namespace UnityEngine
 {
     public class Object
@@ -31,16 +32,6 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b)
         {
             return !(a == b);
-        }
-
-        public override bool Equals(object other)
-        {
-            return ReferenceEquals(this, other);
-        }
-
-        public override int GetHashCode()
-        {
-            return base.GetHashCode();
         }
     }
 

@@ -41,6 +41,9 @@ public class SingletonTests
         Replaced first = Replaced.Instance;
         Object.DestroyImmediate(first);
         Assert.True(Replaced.Instance != null && Replaced.Instance != first);
+        Replaced.Instance.OnApplicationQuit();
+        Object.DestroyImmediate(Replaced.Instance);
+        Assert.True(Replaced.Instance == null);
     }
 
     [Fact]
