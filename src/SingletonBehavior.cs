@@ -27,7 +27,7 @@ namespace Fidelity.Singleton
         {
             // Unity's overloaded == treats a destroyed component as null, so a stale reference is
             // replaced here.
-            if (instance != null && instance != (T)this)
+            if (instance != null && instance != this)
             {
                 // Removes only this component, not its GameObject.
                 DestroyImmediate(this);
@@ -40,7 +40,7 @@ namespace Fidelity.Singleton
         {
             // Only the tracked instance clears the field, so a removed duplicate leaves the
             // original in place.
-            if (instance == (T)this)
+            if (instance == this)
             {
                 instance = null;
             }
